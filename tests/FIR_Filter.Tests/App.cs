@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -97,6 +98,34 @@ namespace FIR_Filter.Tests
         {
             Form.Invoke(new Action(Form.Close));
             uiThread.Join();
+        }
+    }
+
+    /// <summary>The board stand-in, stubs/board/board.py, on a port link of its own.</summary>
+    public sealed class Board : IDisposable
+    {
+        public readonly string Port = "/dev/ttyUSB" + Process.GetCurrentProcess().Id;
+        readonly Process process;
+
+        public Board()
+        {
+            string folder = App.ExeFolder;
+            while (!File.Exists(Path.Combine(folder, "stubs/board/board.py")))
+                folder = Path.GetDirectoryName(folder);
+
+            process = Process.Start(new ProcessStartInfo("python3", Path.Combine(folder, "stubs/board/board.py") + " " + Port)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            process.StandardOutput.ReadLine();
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+            File.Delete(Port);
         }
     }
 

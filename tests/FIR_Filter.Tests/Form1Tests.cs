@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -135,10 +136,9 @@ namespace FIR_Filter.Tests
             Assert.Equal(Enumerable.Range(0, 1024).Select(i => FrameValue(i).ToString()), error.Text.TrimEnd('\n').Split('\n'));
         }
 
-        [Fact]
-        public void ExportCsv_FromErrorGraphMenuWritesHeaderAndOneLinePerPoint()
+        /// <summary>Export Data as CSV from the error graph's menu, saved through the Save As dialog.</summary>
+        string[] ExportErrorCsv()
         {
-            app.Call("ProcessBuffer", Frame());
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
             ZedGraphControl graph = app.Field<ZedGraphControl>("zedGraphControl5");
 
@@ -162,6 +162,16 @@ namespace FIR_Filter.Tests
             Assert.Equal(new[] { "Save As", " CSV File " }, captions);
             string[] lines = File.ReadAllLines(path);
             File.Delete(path);
+            return lines;
+        }
+
+        [Fact]
+        public void ExportCsv_FromErrorGraphMenuWritesHeaderAndOneLinePerPoint()
+        {
+            app.Call("ProcessBuffer", Frame());
+
+            string[] lines = ExportErrorCsv();
+
             Assert.Equal("Time,Amplitude", lines[0]);
             Assert.Equal(1025, lines.Length);
             for (int i = 0; i < 1024; i++)
@@ -212,6 +222,74 @@ namespace FIR_Filter.Tests
         public void Help_DocumentStandsBesideTheProgram()
         {
             Assert.True(File.Exists(Path.Combine(App.ExeFolder, "help.docx")));
+        }
+
+        void Connect(string port)
+        {
+            ComboBox ports = app.Field<ComboBox>("COMPort");
+            app.Run(() =>
+            {
+                if (!ports.Items.Contains(port))
+                    ports.Items.Add(port);
+                ports.SelectedItem = port;
+            });
+            app.Click("Disconnect_Click_1");
+        }
+
+        string Status
+        {
+            get { return (string)app.Form.Invoke(new Func<string>(() => app.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text)); }
+        }
+
+        [Fact]
+        public void ConnectAndDisconnect_OpenAndCloseTheBoardPort()
+        {
+            using (Board board = new Board())
+            {
+                Connect(board.Port);
+                Assert.StartsWith("Connected : ", Status);
+                Assert.EndsWith(" - 115200", Status);
+                Assert.Equal("Disconnect", app.Field<Button>("Disconnect").Text);
+
+                Assert.Equal(new[] { "Warning" }, app.Click("Disconnect_Click_1"));
+                Assert.Equal("COM Port Disconnected", Status);
+                Assert.Equal("Connect", app.Field<Button>("Disconnect").Text);
+            }
+        }
+
+        [Fact]
+        public void Start_UploadsSignalAndPlotsTheBoardsFrame()
+        {
+            using (Board board = new Board())
+            {
+                Connect(board.Port);
+                try
+                {
+                    Generate("10");
+                    app.Click("Start_Click");
+
+                    Stopwatch wait = Stopwatch.StartNew();
+                    while (Status != "Data Received Successfully" && wait.Elapsed.TotalSeconds < 30)
+                        System.Threading.Thread.Sleep(200);
+                    Assert.Equal("Data Received Successfully", Status);
+
+                    IPointList error = Curve(app.Field<ZedGraphControl>("zedGraphControl5"));
+                    Assert.Equal(1024, error.Count);
+                    foreach (string name in new[] { "zedGraphControl4", "zedGraphControl3", "zedGraphControl6", "zedGraphControl7" })
+                        Assert.Equal(128, Curve(app.Field<ZedGraphControl>(name)).Count);
+
+                    string[] values = Enumerable.Range(0, 1024).Select(i => error[i].Y.ToString()).ToArray();
+                    RichTextBox errorList = app.Field<RichTextBox>("richTextBox4");
+                    app.Run(() => errorList.Clear());
+                    app.Click("button6_Click");
+                    Assert.Equal(values, errorList.Text.TrimEnd('\n').Split('\n'));
+                    Assert.Equal(values, ExportErrorCsv().Skip(1).Select(line => line.Split(',')[1]));
+                }
+                finally
+                {
+                    app.Click("Disconnect_Click_1");
+                }
+            }
         }
     }
 }
