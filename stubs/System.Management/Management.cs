@@ -11,12 +11,12 @@ namespace System.Management
 {
     public enum ImpersonationLevel
     {
-        Impersonate = 3
+        Impersonate
     }
 
     public enum AuthenticationLevel
     {
-        Default = 0
+        Default
     }
 
     public class ConnectionOptions
@@ -30,10 +30,7 @@ namespace System.Management
     {
         public ManagementPath(string path)
         {
-            Path = path;
         }
-
-        public string Path { get; set; }
     }
 
     public class ManagementScope
@@ -51,10 +48,7 @@ namespace System.Management
     {
         public ObjectQuery(string queryString)
         {
-            QueryString = queryString;
         }
-
-        public string QueryString { get; set; }
     }
 
     public class ManagementObject
