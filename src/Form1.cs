@@ -140,7 +140,7 @@ namespace FIR_Filter
             {
                 if (com_port != null)
                 {
-                    for (int i = 0; i < com_port.NoOfCOM; i++)
+                    for (int i = com_port.NoOfCOM - 1; i < com_port.NoOfCOM; i++)
                     {
                         Array_COM_Description[i] = com_port.Description;
 
@@ -358,8 +358,10 @@ namespace FIR_Filter
             tabControl1.SelectedTab = this.tabPage3;
 
             // Removing a handler that is not attached has no effect, so this can run on every
-            // click. It keeps frame collection from swallowing the handshake bytes.
+            // click. It keeps frame collection from swallowing the handshake bytes, and a second
+            // click from attaching the handshake handler twice.
             serialPort1.DataReceived -= new SerialDataReceivedEventHandler(this.DataReceivedHandler_Plot);
+            serialPort1.DataReceived -= new SerialDataReceivedEventHandler(this.DataReceivedHandler);
             serialPort1.DataReceived += new SerialDataReceivedEventHandler(this.DataReceivedHandler);
 
             // Stale bytes from a previous run would otherwise be read as the first handshake
@@ -741,6 +743,9 @@ namespace FIR_Filter
                         toolStripProgressBar1.Maximum = (int)DataLength;
                     }
 
+                        // The count restarts with the bar, also after a transfer that ended
+                        // without the closing "y".
+                        FlashCount = 0;
                         toolStripProgressBar1.Value = toolStripProgressBar1.Minimum;
                         toolStripProgressBar1.Visible = true;
                         // Runs on the UI thread and can block it for up to the 2000 ms read
@@ -787,7 +792,8 @@ namespace FIR_Filter
             byte[] iBuffer = new byte[256];
 
             // SigBuffer must already hold at least 2048 bytes; GenerateSignal_Click builds them
-            // from 1024 samples.
+            // from 1024 samples. Chunks left unsent by a transfer that timed out are dropped.
+            bBuffer256.Clear();
             for (int k = 0; k < 2048; k++)
             {
                 bBuffer256.Add(SigBuffer[k]);
@@ -810,6 +816,7 @@ namespace FIR_Filter
                 catch (TimeoutException ex)
                 {
                     MessageBox.Show(ex.Message, "Error!");
+                    Failed = true;
                     return;
                 }
 
@@ -824,6 +831,7 @@ namespace FIR_Filter
                 catch (TimeoutException ex)
                 {
                     MessageBox.Show(ex.Message, "Read Error!");
+                    Failed = true;
                     return;
                 }
 
@@ -852,6 +860,7 @@ namespace FIR_Filter
             catch (TimeoutException ex)
             {
                 MessageBox.Show(ex.Message, "Read Error!");
+                Failed = true;
                 return;
             }
 
@@ -871,8 +880,9 @@ namespace FIR_Filter
         }
 
         /// <summary>
-        /// FlashCount is 0 only after the closing "y"; in any other case the progress bar and
-        /// status text are left as they are.
+        /// Failed is set when SendBinaryFile stopped on a timeout. Otherwise FlashCount is 0 only
+        /// after the closing "y"; in any other case the progress bar and status text are left as
+        /// they are.
         /// </summary>
         public void Transfer_Completed()
         {

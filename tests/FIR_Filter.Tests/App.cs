@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -89,6 +90,25 @@ namespace FIR_Filter.Tests
             return Run(() => method.Invoke(Form, new object[] { Form, EventArgs.Empty }), onDialog);
         }
 
+        /// <summary>
+        /// Clicks as Click does, then lets the UI thread handle the board's replies until done
+        /// holds or 30 s pass.
+        /// </summary>
+        public List<string> ClickAndWait(string handler, Func<bool> done, Action<Form> onDialog = null)
+        {
+            MethodInfo method = typeof(Form1).GetMethod(handler, Private);
+            return Run(() =>
+            {
+                method.Invoke(Form, new object[] { Form, EventArgs.Empty });
+                Stopwatch wait = Stopwatch.StartNew();
+                while (!done() && wait.Elapsed.TotalSeconds < 30)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }, onDialog);
+        }
+
         public void Call(string method, params object[] args)
         {
             Run(() => typeof(Form1).GetMethod(method, Private).Invoke(Form, args));
@@ -119,6 +139,15 @@ namespace FIR_Filter.Tests
                 RedirectStandardOutput = true
             });
             process.StandardOutput.ReadLine();
+        }
+
+        [DllImport("libc")]
+        static extern int kill(int pid, int signal);
+
+        /// <summary>Stops the board where it is (SIGSTOP): it reads and answers nothing more.</summary>
+        public void Pause()
+        {
+            kill(process.Id, 19);
         }
 
         public void Dispose()

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZedGraph;
@@ -289,6 +290,72 @@ namespace FIR_Filter.Tests
                 {
                     app.Click("Disconnect_Click_1");
                 }
+            }
+        }
+
+        [Fact]
+        public void Start_AfterTheBoardStopsAnswering_ShowsNoSuccessAndARetryUploadsAfresh()
+        {
+            Generate("10");
+            // The board hangs before its first "p"; restarted, it hangs after its second.
+            foreach (int answered in new[] { 0, 2 })
+            {
+                using (Board board = new Board())
+                {
+                    Connect(board.Port);
+                    new System.Threading.Thread(() =>
+                    {
+                        while (app.Field<List<byte>>("bBuffer256").Count == 0 || app.Field<int>("FlashCount") < answered)
+                            System.Threading.Thread.Sleep(1);
+                        board.Pause();
+                    }).Start();
+                    bool timedOut = false;
+                    try
+                    {
+                        Assert.Equal(new[] { "Read Error!" }, app.ClickAndWait("Start_Click", () => timedOut, dialog =>
+                        {
+                            timedOut = true;
+                            dialog.Close();
+                        }));
+                        Assert.NotEqual("Input Hex File Sent Successfully", Status);
+                    }
+                    finally
+                    {
+                        app.Click("Disconnect_Click_1");
+                    }
+                }
+            }
+
+            using (Board board = new Board())
+            {
+                Connect(board.Port);
+                try
+                {
+                    Assert.Empty(app.ClickAndWait("Start_Click", () => Status == "Data Received Successfully"));
+                    Assert.Equal("Data Received Successfully", Status);
+                }
+                finally
+                {
+                    app.Click("Disconnect_Click_1");
+                }
+            }
+        }
+
+        [Fact]
+        public void Start_ClickedAgainBeforeTheBoardAnswers_ListensForTheHandshakeOnce()
+        {
+            Generate("10");
+            using (Board board = new Board())
+            {
+                Connect(board.Port);
+                board.Pause();
+                app.Click("Start_Click");
+                app.Click("Start_Click");
+
+                object port = app.Field<object>("serialPort1");
+                Delegate handlers = (Delegate)port.GetType().GetField("DataReceived", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(port);
+                app.Click("Disconnect_Click_1");
+                Assert.Single(handlers.GetInvocationList());
             }
         }
     }
