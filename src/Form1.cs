@@ -55,7 +55,7 @@ namespace FIR_Filter
         string txtSampleFreq = "100";
         string txtNSamples = "1024";
 
-        double[] signal2 = new double[1024];
+        double[] noise_y = new double[1024];
         double[] noise_x = new double[1024];
         double[] error = new double[1024];
 
@@ -459,10 +459,9 @@ namespace FIR_Filter
         /// Splits one 4096-byte frame from the board. Bytes 0-2047 hold 1024 error samples. Four
         /// spectra of 512 bytes each follow, at 2048, 2560, 3072 and 3584. Each spectrum is 128
         /// values followed by 128 more, and bin k's magnitude is sqrt(a[k]^2 + b[k]^2) from the two
-        /// halves. Every value is a 16-bit word sent high byte first. The parameter hides the
-        /// bBuffer field; the caller passes bBufferbk.
+        /// halves. Every value is a 16-bit word sent high byte first. The caller passes bBufferbk.
         /// </summary>
-        private void ProcessBuffer(List<byte> bBuffer)
+        private void ProcessBuffer(List<byte> frame)
         {
             toolStripStatusLabel1.Text = "Data Received Successfully";
             label4.Text = null;
@@ -474,10 +473,10 @@ namespace FIR_Filter
             int m = 0;
             for (int j = 0; j < (1024 * 2); j += 2)
             {
-                // Putting the second byte first in a little-endian Int32 gives bBuffer[j] * 256 +
-                // bBuffer[j + 1], so the high byte comes first on the wire. For example 0xFF, 0x38
+                // Putting the second byte first in a little-endian Int32 gives frame[j] * 256 +
+                // frame[j + 1], so the high byte comes first on the wire. For example 0xFF, 0x38
                 // reads as 65336 here.
-                Byte[] buffarray = { bBuffer[j + 1], bBuffer[j], 0x00, 0x00 };
+                Byte[] buffarray = { frame[j + 1], frame[j], 0x00, 0x00 };
                 int Singval = System.BitConverter.ToInt32(buffarray, 0);
                 // Folds 0-65535 back into the signed 16-bit range: 65336 becomes -200, while 32767
                 // stays positive.
@@ -510,7 +509,7 @@ namespace FIR_Filter
 
             for (int j = 1024 * 2; j < ((1024 * 2) + (128 * 2)); j += 2)
             {
-                Byte[] buffarray = { bBuffer[j + 1], bBuffer[j], 0x00, 0x00 };
+                Byte[] buffarray = { frame[j + 1], frame[j], 0x00, 0x00 };
                 int Singval2 = System.BitConverter.ToInt32(buffarray, 0);
                 if (Singval2 > 32767)
                     Singval2 -= 65536;
@@ -525,7 +524,7 @@ namespace FIR_Filter
             int m3 = 0;
             for (int j = 2048 + 256; j < ((2048 + 256) + (128 * 2)); j += 2)
             {
-                Byte[] buffarray = { bBuffer[j + 1], bBuffer[j], 0x00, 0x00 };
+                Byte[] buffarray = { frame[j + 1], frame[j], 0x00, 0x00 };
                 int Singval3 = System.BitConverter.ToInt32(buffarray, 0);
                 if (Singval3 > 32767)
                     Singval3 -= 65536;
@@ -552,7 +551,7 @@ namespace FIR_Filter
 
             for (int j = (2048 + 512); j < ((2048 + 512) + (128 * 2)); j += 2)
             {
-                Byte[] buffarray = { bBuffer[j + 1], bBuffer[j], 0x00, 0x00 };
+                Byte[] buffarray = { frame[j + 1], frame[j], 0x00, 0x00 };
                 int Singval2 = System.BitConverter.ToInt32(buffarray, 0);
                 if (Singval2 > 32767)
                     Singval2 -= 65536;
@@ -567,7 +566,7 @@ namespace FIR_Filter
             int m5 = 0;
             for (int j = (2048 + 512 + 256); j < ((2048 + 512 + 256) + (128 * 2)); j += 2)
             {
-                Byte[] buffarray = { bBuffer[j + 1], bBuffer[j], 0x00, 0x00 };
+                Byte[] buffarray = { frame[j + 1], frame[j], 0x00, 0x00 };
                 int Singval3 = System.BitConverter.ToInt32(buffarray, 0);
                 if (Singval3 > 32767)
                     Singval3 -= 65536;
@@ -589,7 +588,7 @@ namespace FIR_Filter
             int m6 = 0;
             for (int j = 3072; j < (3072 + (128 * 2)); j += 2)
             {
-                Byte[] buffarray = { bBuffer[j + 1], bBuffer[j], 0x00, 0x00 };
+                Byte[] buffarray = { frame[j + 1], frame[j], 0x00, 0x00 };
                 int Singval2 = System.BitConverter.ToInt32(buffarray, 0);
                 if (Singval2 > 32767)
                     Singval2 -= 65536;
@@ -604,7 +603,7 @@ namespace FIR_Filter
             int m7 = 0;
             for (int j = 3072 + 256; j < ((3072 + 256) + (128 * 2)); j += 2)
             {
-                Byte[] buffarray = { bBuffer[j + 1], bBuffer[j], 0x00, 0x00 };
+                Byte[] buffarray = { frame[j + 1], frame[j], 0x00, 0x00 };
                 int Singval = System.BitConverter.ToInt32(buffarray, 0);
                 if (Singval > 32767)
                     Singval -= 65536;              
@@ -625,7 +624,7 @@ namespace FIR_Filter
             int m8 = 0;
             for (int j = 3072 + 512; j < ((3072 + 512) + (128 * 2)); j += 2)
             {
-                Byte[] buffarray = { bBuffer[j + 1], bBuffer[j], 0x00, 0x00 };
+                Byte[] buffarray = { frame[j + 1], frame[j], 0x00, 0x00 };
                 int Singval2 = System.BitConverter.ToInt32(buffarray, 0);
                 if (Singval2 > 32767)
                     Singval2 -= 65536;
@@ -640,7 +639,7 @@ namespace FIR_Filter
             int m9 = 0;
             for (int j = 3072 + 768; j < ((3072 + 768) + (128 * 2)); j += 2)
             {
-                Byte[] buffarray = { bBuffer[j + 1], bBuffer[j], 0x00, 0x00 };
+                Byte[] buffarray = { frame[j + 1], frame[j], 0x00, 0x00 };
                 int Singval = System.BitConverter.ToInt32(buffarray, 0);
                 if (Singval > 32767)
                     Singval -= 65536;
@@ -658,7 +657,7 @@ namespace FIR_Filter
 
                 // Empties bBufferbk after use. DataReceivedHandler_Plot appends each new frame to
                 // it, and without this the next frame would not start at index 0.
-                bBuffer.RemoveRange(0, (3072 + 1024));
+                frame.RemoveRange(0, (3072 + 1024));
 
         }
         #endregion
@@ -960,9 +959,9 @@ namespace FIR_Filter
 
                 int j = 0;
 
-                foreach (string arrary in Array_COM_Number)
+                foreach (string com_number in Array_COM_Number)
                 {
-                    if (arrary == COMPort.SelectedItem.ToString())
+                    if (com_number == COMPort.SelectedItem.ToString())
                     {
                         COM_Description = Array_COM_Description[j];
                     }
@@ -1139,10 +1138,10 @@ namespace FIR_Filter
         {
             // Builds N samples: a sine of amplitude 400 at fc1 plus uniform noise of about [-63,
             // 63), each rounded up with Math.Ceiling. With fc1 = 10 and sampleFrequency = 100, one
-            // cycle spans 10 samples. The noise alone is kept in the signal2 field, which goes to
+            // cycle spans 10 samples. The noise alone is kept in the noise_y field, which goes to
             // the Compare view.
             double[] a = new double[N];
-            double[] time = new double[N];
+            double[] narrowband = new double[N];
 
 
             int Seed = 345;
@@ -1160,12 +1159,12 @@ namespace FIR_Filter
                 DateTime dt = new DateTime();
                 new Random(dt.Millisecond).Next();
 
-                time[i] = Math.Ceiling(Math.Sin(2 * Math.PI * i * (fc1 / sampleFrequency)) * 400);
+                narrowband[i] = Math.Ceiling(Math.Sin(2 * Math.PI * i * (fc1 / sampleFrequency)) * 400);
                 // NextDouble is in [0, 1), so the scaling gives [-0.9, 0.9), and multiplying by 70
                 // gives [-63, 63) before rounding up.
-                signal2[i] = Math.Ceiling((rangeMin + (rangeMax - rangeMin) * randNum.NextDouble()) * 70);
+                noise_y[i] = Math.Ceiling((rangeMin + (rangeMax - rangeMin) * randNum.NextDouble()) * 70);
 
-                a[i] = time[i] + signal2[i];
+                a[i] = narrowband[i] + noise_y[i];
 
             }
 
@@ -1399,7 +1398,7 @@ namespace FIR_Filter
                 noise_x[x] = ((x) / ((int.Parse(txtSampleFreq) * Math.Pow(10, 6))));
             }
 
-            comp_form = new Compare(noise_x, signal2, error);
+            comp_form = new Compare(noise_x, noise_y, error);
             comp_form.ShowDialog();
         }
         #endregion

@@ -199,7 +199,7 @@ namespace FIR_Filter.Tests
 
             Assert.NotNull(shown);
             Assert.Equal(new[] { "Noise", "Error" }, curves.Select(c => c.Label.Text));
-            double[] noise = app.Field<double[]>("signal2");
+            double[] noise = app.Field<double[]>("noise_y");
             double[] error = app.Field<double[]>("error");
             for (int i = 0; i < 1024; i++)
             {
