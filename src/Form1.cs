@@ -97,7 +97,6 @@ namespace FIR_Filter
         {
             string[] str_COM_Ports;
 
-            Process other_Process = new Process();
             str_COM_Ports = SerialPort.GetPortNames();
 
             for (int temp = 0; temp < str_COM_Ports.Length; temp++)
@@ -134,7 +133,7 @@ namespace FIR_Filter
 
             label4.ForeColor = System.Drawing.Color.Red;
             label4.Font = new Font("verdana", 9, FontStyle.Bold);
-            label4.Text = null; ;
+            label4.Text = null;
 
             foreach (COMPortInfo com_port in COMPortInfo.GetCOMPortsInfo())
             {
@@ -735,11 +734,11 @@ namespace FIR_Filter
 
                     if (Max_Limit > 0)
                     {
-                        toolStripProgressBar1.Maximum = (int)(DataLength + 1);
+                        toolStripProgressBar1.Maximum = DataLength + 1;
                     }
                     else
                     {
-                        toolStripProgressBar1.Maximum = (int)DataLength;
+                        toolStripProgressBar1.Maximum = DataLength;
                     }
 
                         // The count restarts with the bar, also after a transfer that ended
@@ -1012,7 +1011,7 @@ namespace FIR_Filter
             // Count is the number of chunks the board has acknowledged with "p".
             toolStripProgressBar1.Value = Count;
             toolStripProgressBar1.PerformStep();
-            int PercentComplete = (int)((double)(toolStripProgressBar1.Value - toolStripProgressBar1.Minimum) / (double)(toolStripProgressBar1.Maximum - toolStripProgressBar1.Minimum) * 100);
+            int PercentComplete = (int)((double)(toolStripProgressBar1.Value - toolStripProgressBar1.Minimum) / (toolStripProgressBar1.Maximum - toolStripProgressBar1.Minimum) * 100);
             toolStripStatusLabel1.Text = "Sending Waveform file:  " + PercentComplete + "%";
         }
 
@@ -1155,9 +1154,6 @@ namespace FIR_Filter
 
             for (int i = 0; i < N; i++)
             {
-
-                DateTime dt = new DateTime();
-                new Random(dt.Millisecond).Next();
 
                 narrowband[i] = Math.Ceiling(Math.Sin(2 * Math.PI * i * (fc1 / sampleFrequency)) * 400);
                 // NextDouble is in [0, 1), so the scaling gives [-0.9, 0.9), and multiplying by 70
